@@ -1,6 +1,10 @@
 using UnityEngine;
 [System.Serializable]
 public partial class Jump : MonoBehaviour {
+	public Transform player;
+	private bool go;
+	// Set by a key or a click, for other scripts to read.
+	public bool jump;
 	public Jump()
 	{
 		this.go = true;

@@ -1,0 +1,62 @@
+// Stand-in for the Unity 4 engine's value types and maths (namespace UnityEngine): only what the game calls.
+using System;
+
+namespace UnityEngine {
+	public struct Vector3 {
+		public float x, y, z;
+		public static Vector3 left { get { return new Vector3(-1, 0, 0); } }
+		public static Vector3 right { get { return new Vector3(1, 0, 0); } }
+		public float magnitude { get { return Mathf.Sqrt(x * x + y * y + z * z); } }
+
+		public Vector3(float x, float y, float z) {
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+
+		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
+		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
+		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
+		public static Vector3 operator *(float d, Vector3 a) { return a * d; }
+	}
+
+	public struct Quaternion {
+		public float x, y, z, w;
+		public static Quaternion identity { get { return new Quaternion { w = 1 }; } }
+	}
+
+	public struct Color {
+		public float r, g, b, a;
+		public static Color black { get { return new Color { a = 1 }; } }
+		public static Color white { get { return new Color { r = 1, g = 1, b = 1, a = 1 }; } }
+
+		public static Color Lerp(Color from, Color to, float t) {
+			t = Mathf.Clamp(t, 0, 1);
+			return new Color { r = from.r + (to.r - from.r) * t, g = from.g + (to.g - from.g) * t, b = from.b + (to.b - from.b) * t, a = from.a + (to.a - from.a) * t };
+		}
+	}
+
+	public static class Mathf {
+		public const float PI = (float)Math.PI;
+		public static float Abs(float f) { return Math.Abs(f); }
+		public static float Clamp(float value, float min, float max) { return Math.Clamp(value, min, max); }
+		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
+		public static float Sin(float f) { return (float)Math.Sin(f); }
+		public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
+
+		// Goes from 0 up to length and back down, over and over.
+		public static float PingPong(float t, float length) {
+			t = t - (float)Math.Floor(t / (length * 2)) * length * 2;
+			return length - Math.Abs(t - length);
+		}
+	}
+
+	public static class Random {
+		static System.Random numbers = new System.Random();
+
+		// The upper bound is left out.
+		public static int Range(int min, int max) {
+			return numbers.Next(min, max);
+		}
+	}
+}
