@@ -52,9 +52,11 @@ namespace UnityEngine {
 			if (clicked != null) Send(clicked, "OnMouseDown");
 			foreach (MonoBehaviour behaviour in Behaviours().Where(b => b.enabled && started.Contains(b))) Call(behaviour, "Update");
 			foreach (Routine routine in routines.ToList()) {
-				if (objects.Contains(routine.owner) && (routine.frame == frameCount || Time.time < routine.wakeAt)) continue;
-				routines.Remove(routine);
-				if (objects.Contains(routine.owner)) Resume(routine);
+				if (!objects.Contains(routine.owner)) routines.Remove(routine);
+				else if (routine.frame < frameCount && Time.time >= routine.wakeAt) {
+					routines.Remove(routine);
+					Resume(routine);
+				}
 			}
 			Time.time += Time.deltaTime;
 			objects.RemoveAll(doomed.Contains);
@@ -70,7 +72,7 @@ namespace UnityEngine {
 			return method == null ? null : method.Invoke(target, args);
 		}
 
-		static void Send(GameObject target, string methodName, params object[] args) {
+		internal static void Send(GameObject target, string methodName, params object[] args) {
 			foreach (Component component in target.components.ToList()) Call(component, methodName, args);
 		}
 

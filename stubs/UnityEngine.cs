@@ -73,7 +73,7 @@ namespace UnityEngine {
 		}
 
 		public void SendMessage(string methodName, object value) {
-			foreach (Component component in components.ToList()) PlayerLoop.Call(component, methodName, value);
+			PlayerLoop.Send(this, methodName, value);
 		}
 
 		public static GameObject Find(string name) {
