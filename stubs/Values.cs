@@ -23,6 +23,23 @@ namespace UnityEngine {
 	public struct Quaternion {
 		public float x, y, z, w;
 		public static Quaternion identity { get { return new Quaternion { w = 1 }; } }
+
+		// Degrees, turned about z, then x, then y, each in 0 to 360.
+		public Vector3 eulerAngles { get {
+			float toDegrees = 180 / Mathf.PI;
+			float pitch = (float)Math.Asin(Mathf.Clamp(-2 * (y * z - w * x), -1, 1)) * toDegrees;
+			float yaw = (float)Math.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y)) * toDegrees;
+			float roll = (float)Math.Atan2(2 * (x * y + w * z), 1 - 2 * (x * x + z * z)) * toDegrees;
+			return new Vector3((pitch + 360) % 360, (yaw + 360) % 360, (roll + 360) % 360);
+		} }
+
+		public static Quaternion Euler(float x, float y, float z) {
+			float toHalfRadians = Mathf.PI / 360;
+			float sx = (float)Math.Sin(x * toHalfRadians), cx = (float)Math.Cos(x * toHalfRadians);
+			float sy = (float)Math.Sin(y * toHalfRadians), cy = (float)Math.Cos(y * toHalfRadians);
+			float sz = (float)Math.Sin(z * toHalfRadians), cz = (float)Math.Cos(z * toHalfRadians);
+			return new Quaternion { x = cy * sx * cz + sy * cx * sz, y = sy * cx * cz - cy * sx * sz, z = cy * cx * sz - sy * sx * cz, w = cy * cx * cz + sy * sx * sz };
+		}
 	}
 
 	public struct Color {

@@ -12,8 +12,8 @@ public virtual void Update () {
 	position.x = follow.transform.position.x	;
 	player.transform.position = position;
 	Quaternion rotation = player.transform.rotation;
-	// Setting a quaternion's y component directly does not equal a zero yaw angle.
-	rotation.y =0	;
+	// The player keeps its pitch and roll, with no yaw.
+	rotation = Quaternion.Euler(rotation.eulerAngles.x, 0, rotation.eulerAngles.z);
 	player.transform.rotation = rotation;
 }
 }
