@@ -35,9 +35,9 @@ namespace UnityEngine {
 
 		public static Quaternion Euler(float x, float y, float z) {
 			float toHalfRadians = Mathf.PI / 360;
-			float sx = (float)Math.Sin(x * toHalfRadians), cx = (float)Math.Cos(x * toHalfRadians);
-			float sy = (float)Math.Sin(y * toHalfRadians), cy = (float)Math.Cos(y * toHalfRadians);
-			float sz = (float)Math.Sin(z * toHalfRadians), cz = (float)Math.Cos(z * toHalfRadians);
+			float sx = Mathf.Sin(x * toHalfRadians), cx = Mathf.Cos(x * toHalfRadians);
+			float sy = Mathf.Sin(y * toHalfRadians), cy = Mathf.Cos(y * toHalfRadians);
+			float sz = Mathf.Sin(z * toHalfRadians), cz = Mathf.Cos(z * toHalfRadians);
 			return new Quaternion { x = cy * sx * cz + sy * cx * sz, y = sy * cx * cz - cy * sx * sz, z = cy * cx * sz - sy * sx * cz, w = cy * cx * cz + sy * sx * sz };
 		}
 	}
@@ -57,6 +57,7 @@ namespace UnityEngine {
 		public const float PI = (float)Math.PI;
 		public static float Abs(float f) { return Math.Abs(f); }
 		public static float Clamp(float value, float min, float max) { return Math.Clamp(value, min, max); }
+		public static float Cos(float f) { return (float)Math.Cos(f); }
 		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
 		public static float Sin(float f) { return (float)Math.Sin(f); }
 		public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
