@@ -30,13 +30,12 @@ public class KongregateAPI : MonoBehaviour
             name = Boo.Lang.Runtime.RuntimeServices.Coerce(name, typeof(string));
         }
         username = (string) name;
-        KongregateAPI api = this;
         object token = Boo.Lang.Runtime.RuntimeServices.GetSlice(parts, string.Empty, new object[] { 2 });
         if (!(token is string))
         {
             token = Boo.Lang.Runtime.RuntimeServices.Coerce(token, typeof(string));
         }
-        api.gameAuthToken = (string) token;
+        this.gameAuthToken = (string) token;
     }
 
     public void Awake()

@@ -9,10 +9,9 @@ public class Pause : MonoBehaviour
 
     public void Update ()
     {
-        bool started = true;
         // Until Begin.begin is true this falls to the paused branch, so time stays frozen before
         // the game starts.
-        if (!(this.pause) && Begin.begin == started)
+        if (!this.pause && Begin.begin)
         {
             GameObject.FindGameObjectWithTag("Pause").transform.renderer.enabled = false;
             GameObject.FindGameObjectWithTag("Music").transform.audio.enabled = true;
